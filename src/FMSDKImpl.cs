@@ -36,7 +36,7 @@ public class FMSDKImpl : MonoBehaviour
 
     public void GetUserUUIDClick()
     {
-
+        CallJavaFunc("GetUserUUID");
     }
 
     public void WeChatShareClick(string title, string text, string url, string image)
@@ -47,12 +47,14 @@ public class FMSDKImpl : MonoBehaviour
 
     public void u3d_setStringClick(string _input, string _value)
     {
-
+        CallJavaFunc("u3d_setString", _input, _value);
     }
 
     public string u3d_getStringClick(string _input)
     {
-        return null;
+        using (AndroidJavaClass jc = new AndroidJavaClass(JAVA_CLASS_Name))
+        using (AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+            return jo.Call<string>("u3d_getString", _input);
     }
 
 }
